@@ -40,6 +40,8 @@ namespace sifrovani
         {
             List<int> b = new List<int>();
             List<int> a = new List<int>();
+            // A key that starts with 0 loses that digit when it goes through a long.
+            klic = klic.PadLeft(16, '0');
 
             for (int i = 0; i < klic.Length; i++)
             {
@@ -92,6 +94,8 @@ namespace sifrovani
         {
             List<int> b = new List<int>();
             List<int> a = new List<int>();
+            // A key that starts with 0 loses that digit when it goes through a long.
+            klic = klic.PadLeft(16, '0');
 
             for(int i = 0; i < klic.Length; i++)
             {
@@ -133,13 +137,18 @@ namespace sifrovani
                         for (int k = 0; k < 7; k++)
                         {
 
+                            // A character that stands in two cells is encoded once, by the first.
                             if (radky_sifra[j, k].Contains(vstup[i].ToString()))
                             {
                                 a1 = a1 + j.ToString() + k.ToString();
+                                j = 9;
+                                break;
                             }
                             else if (radky_sifra2[j, k].Contains(vstup[i].ToString()))
                             {
                                 a1 = a1 + "9" + j.ToString() + k.ToString();
+                                j = 9;
+                                break;
                             }
                         }
                     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
 using System.Threading;
@@ -20,17 +21,17 @@ namespace TalriDex
         private const string verze = "3.7"; // Version of program
 
         // URLs
-        private const string baseURL = "http://releases.example/tracker"; // baseURL of tracker
+        private static readonly string baseURL = ConfigurationManager.AppSettings["baseURL"] ?? "http://releases.example/tracker"; // baseURL of tracker
         private const string announceURL = "http://www.releases.example:6969/announce"; // Announce URL
-        private const string baseURLtosho = "http://tokyotosho.info"; // Tokyo Tosho baseURL
+        private static readonly string baseURLtosho = ConfigurationManager.AppSettings["baseURLtosho"] ?? "http://tokyotosho.info"; // Tokyo Tosho baseURL
 
         // IRC
-        private const string ircServer = "irc.synirc.org";
+        private static readonly string ircServer = ConfigurationManager.AppSettings["ircServer"] ?? "irc.synirc.org";
         private const string ircChannel = "#tv-evroria";
         private const string ircChannelDistro = "#tv-nihondistro";
         private const string ircChannelDistroKey = "CHANNEL_KEY";
 
-        private const string baseURLforum = "http://releases.example/forums";
+        private static readonly string baseURLforum = ConfigurationManager.AppSettings["baseURLforum"] ?? "http://releases.example/forums";
         private const string ircNick = "releaser";
 
         private CookieContainer loginCook;
@@ -294,6 +295,7 @@ namespace TalriDex
                 if (toshoCategory.SelectedIndex == -1 || toshoCategory.SelectedIndex == 0)
                 {
                     MessageBox.Show("TT: You must select forum Sub Category!");
+                    return;
                 }
             }
 
@@ -777,10 +779,10 @@ namespace TalriDex
             {
                 trackerCategory.Items.Add(cat);
             }
-            // The "Fetching..." item is dropped only when categories arrived, so index 0 becomes a
-            // real category in that case.
+            // The "Fetching..." item is swapped for a placeholder only when categories arrived, so
+            // real categories start at index 1.
             if (trackerCategory.Items.Count != 1)
-                trackerCategory.Items.RemoveAt(0);
+                trackerCategory.Items[0] = new TorrentTraderWrap.trackerCategory(0, "Select category...");
 
             trackerCategory.SelectedIndex = 0;
 
@@ -924,7 +926,7 @@ namespace TalriDex
         private void forumCategory_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Placeholder items carry f == 0, so picking one does not start a sub-category fetch.
-            if(forumSubCategory.SelectedIndex != -1 &&  ((forumCategory)forumCategory.Items[forumCategory.SelectedIndex]).f != 0)
+            if(forumCategory.SelectedIndex != -1 &&  ((forumCategory)forumCategory.Items[forumCategory.SelectedIndex]).f != 0)
             {
                 infoTextAdd("I", "Fetching Sub Forums Categories...");
                 
