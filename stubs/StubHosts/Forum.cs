@@ -149,7 +149,7 @@ namespace StubHosts
             if (!ex.Post)
             {
                 session.FormToken = NewKey();
-                session.CreationTime = DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond;
+                session.CreationTime = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
                 ex.Reply("<form action=\"./posting.php\" method=\"post\">\n<input type=\"hidden\" name=\"lastclick\" value=\"" + session.CreationTime + "\" />\n<input type=\"hidden\" name=\"creation_time\" value=\"" + session.CreationTime + "\" />\n<input type=\"hidden\" name=\"form_token\" value=\"" + session.FormToken + "\" />\n</form>");
                 return;
             }

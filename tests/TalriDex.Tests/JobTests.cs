@@ -28,6 +28,18 @@ namespace TalriDex.Tests
             return path;
         }
 
+        /// <summary>
+        /// Fetches the tracker's categories, picks one and fills the tracker box.
+        /// </summary>
+        private static void FillTracker(Form1 form, int category, string file, string name, string description)
+        {
+            Ui.Click(form, "trackerCategoryFetch");
+            Ui.Get<ComboBox>(form, "trackerCategory").SelectedIndex = category;
+            Ui.Get<TextBox>(form, "trackerFileName").Text = file;
+            Ui.Get<TextBox>(form, "trackerReleaseName").Text = name;
+            Ui.Get<TextBox>(form, "trackerDescr").Text = description;
+        }
+
         [Fact]
         public void StartOpensTheWindowWithPlaceholdersAndWarnsWithoutMaketorrent()
         {
@@ -160,11 +172,7 @@ namespace TalriDex.Tests
             using (IrcWatcher watcher = new IrcWatcher("watcher", "#tv-evroria", "#tv-nihondistro"))
             using (Form1 form = Ui.OpenLoggedIn())
             {
-                Ui.Click(form, "trackerCategoryFetch");
-                Ui.Get<ComboBox>(form, "trackerCategory").SelectedIndex = 1;
-                Ui.Get<TextBox>(form, "trackerFileName").Text = file;
-                Ui.Get<TextBox>(form, "trackerReleaseName").Text = "Show 02";
-                Ui.Get<TextBox>(form, "trackerDescr").Text = "Episode two";
+                FillTracker(form, 1, file, "Show 02", "Episode two");
                 Ui.Get<RadioButton>(form, "trackerOther").Checked = true;
                 Ui.Click(form, "toshoCategoryFetch");
                 Ui.Get<ComboBox>(form, "toshoCategory").SelectedIndex = 3;
@@ -214,11 +222,7 @@ namespace TalriDex.Tests
         {
             using (Form1 form = Ui.OpenLoggedIn())
             {
-                Ui.Click(form, "trackerCategoryFetch");
-                Ui.Get<ComboBox>(form, "trackerCategory").SelectedIndex = 2;
-                Ui.Get<TextBox>(form, "trackerFileName").Text = TorrentFile("Show 03");
-                Ui.Get<TextBox>(form, "trackerReleaseName").Text = "Show 03";
-                Ui.Get<TextBox>(form, "trackerDescr").Text = "Raw";
+                FillTracker(form, 2, TorrentFile("Show 03"), "Show 03", "Raw");
                 Ui.Get<CheckBox>(form, "toshoPostEn").Checked = false;
                 Ui.Get<CheckBox>(form, "forumPostEn").Checked = true;
                 Ui.Click(form, "forumMainCategoryFetch");
@@ -279,11 +283,7 @@ namespace TalriDex.Tests
         {
             using (Form1 form = Ui.OpenLoggedIn())
             {
-                Ui.Click(form, "trackerCategoryFetch");
-                Ui.Get<ComboBox>(form, "trackerCategory").SelectedIndex = 1;
-                Ui.Get<TextBox>(form, "trackerFileName").Text = TorrentFile("Show 04");
-                Ui.Get<TextBox>(form, "trackerReleaseName").Text = "Show 04";
-                Ui.Get<TextBox>(form, "trackerDescr").Text = "No category";
+                FillTracker(form, 1, TorrentFile("Show 04"), "Show 04", "No category");
                 int before = standIns.Hosts.Tracker.Torrents.Count;
 
                 Assert.Equal(1, Ui.Dismissing(() => Ui.Click(form, "releaseBtn")));
