@@ -131,8 +131,9 @@ namespace TalriDex.Tests
                         lock (Lines)
                             Lines.Add(line);
                 }
-                catch (IOException)
+                catch (Exception)
                 {
+                    // Dispose closes the stream under the reader.
                 }
             }) { IsBackground = true }.Start();
         }
