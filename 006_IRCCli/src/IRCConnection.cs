@@ -37,12 +37,12 @@ namespace IRCCli.IRC
                 string line;
                 while ((line = reader.ReadLine()) != null)
                 {
-                    string[] words = line.Split(' ');
-                    if (words[0] == "PING")
+                    if (AnswerPing(line))
                     {
-                        Send("PONG " + line.Substring(5));
+                        continue;
                     }
-                    else if (words.Length > 1 && words[1] == "001")
+                    string[] words = line.Split(' ');
+                    if (words.Length > 1 && words[1] == "001")
                     {
                         Connected = true;
                         return true;
@@ -89,10 +89,7 @@ namespace IRCCli.IRC
                     string line;
                     while ((line = reader.ReadLine()) != null)
                     {
-                        if (line.StartsWith("PING "))
-                        {
-                            Send("PONG " + line.Substring(5));
-                        }
+                        AnswerPing(line);
                     }
                 }
                 catch (Exception)
@@ -102,6 +99,19 @@ namespace IRCCli.IRC
             });
             pingThread.IsBackground = true;
             pingThread.Start();
+        }
+
+        /// <summary>
+        /// Answers the server's PING with PONG; returns whether the line was a PING.
+        /// </summary>
+        private bool AnswerPing(string line)
+        {
+            if (!line.StartsWith("PING "))
+            {
+                return false;
+            }
+            Send("PONG " + line.Substring(5));
+            return true;
         }
 
         /// <summary>
