@@ -184,6 +184,9 @@ namespace TalriDex.Tests
                 Ui.Get<CheckBox>(form, "distroPost").Checked = true;
                 Ui.Get<CheckBox>(form, "IRCnotify").Checked = true;
 
+                // maketorrent's lines come on another thread and must reach the log through the UI
+                // thread.
+                Control.CheckForIllegalCrossThreadCalls = true;
                 Ui.Click(form, "releaseBtn");
 
                 string log = Ui.Log(form);

@@ -88,18 +88,19 @@ namespace TalriDex
             // line to parse.
             if (e.Data != null)
             {
+                // This runs on the output reader's thread, so the log and the progress bar are
+                // reached through infoTextAddBack and torrentProgress.
                 if (ChunksRegEx.IsMatch(e.Data))
-                    infoTextAdd("I", "      No. of Chunks: " + ChunksRegEx.Split(e.Data)[1]);
+                    infoTextAddBack("I", "      No. of Chunks: " + ChunksRegEx.Split(e.Data)[1]);
 
                 if (ChunkSizeRegEx.IsMatch(e.Data))
-                    infoTextAdd("I", "      Size of Chunk: " + ChunkSizeRegEx.Split(e.Data)[1] + " kB");
+                    infoTextAddBack("I", "      Size of Chunk: " + ChunkSizeRegEx.Split(e.Data)[1] + " kB");
                 if (HashRegEx.IsMatch(e.Data))
                 {
                     // The "Hashing:" number goes straight into the progress bar, so it has to stay
                     // inside the bar's Minimum..Maximum range (0..100 by default) or the
                     // assignment throws.
-                    progressBar1.Value = Convert.ToInt32(HashRegEx.Split(e.Data)[1]);
-                    progressBar1.Refresh();
+                    torrentProgress(Convert.ToInt32(HashRegEx.Split(e.Data)[1]));
                 }
             }
         }
@@ -202,12 +203,12 @@ namespace TalriDex
         // Add new text line into debugging log (thread safe)
         private void infoTextAddBack(String type, String text)
         {
-            // Calls from a non-UI thread are re-dispatched through Invoke and end up in the else
-            // branch on the UI thread.
+            // Calls from a non-UI thread are queued through BeginInvoke and end up in the else
+            // branch on the UI thread, in the order they came.
             if (this.listBox1.InvokeRequired)
             {
                 infoTextAddCallBack op = new infoTextAddCallBack(infoTextAddBack);
-                this.Invoke(op, new object[] { type, text });                
+                this.BeginInvoke(op, new object[] { type, text });                
             }
             else
             {
@@ -229,12 +230,12 @@ namespace TalriDex
         // Update progressbar
         private void torrentProgress(int val)
         {
-            // The same Invoke pattern as infoTextAddBack; the value must lie in the progress bar's
-            // range.
+            // The same BeginInvoke pattern as infoTextAddBack; the value must lie in the progress
+            // bar's range.
             if (this.listBox1.InvokeRequired)
             {
                 torrentProgressAddCallBack op = new torrentProgressAddCallBack(torrentProgress);
-                this.Invoke(op, new object[] { val });                
+                this.BeginInvoke(op, new object[] { val });                
             }
             else
             {
@@ -387,7 +388,6 @@ namespace TalriDex
             }
 
             List<releaseTorrent> pendingReleases = new List<releaseTorrent>();
-            String forumURL="N/A";
 
             // The items are copied into a separate list because the loop removes each release from
             // listBox2. Enumerating Items while removing from it would throw.
@@ -403,6 +403,9 @@ namespace TalriDex
             {
                 // SET Variables for this Release
 
+                // Each release starts with no thread link, so the IRC step never carries an
+                // earlier release's link.
+                String forumURL = null;
                 trackerFileName.Text = release.trackerTorrentFile;
                 // The release name is set before the Tosho comment and forum subject. Its
                 // TextChanged handler overwrites those two fields, and the stored values then
@@ -473,6 +476,9 @@ namespace TalriDex
 
                     // MAKETORRENT.EXE - Create torrent file
 
+                    // The previous release's process is released before the next one is made.
+                    if (MakeTor != null)
+                        MakeTor.Dispose();
                     MakeTor = new Process();
 
                     MakeTor.StartInfo.FileName = "maketorrent.exe";
@@ -489,14 +495,18 @@ namespace TalriDex
                     MakeTor.Start();
                     MakeTor.BeginOutputReadLine();
 
-                    // This blocks the UI thread until maketorrent exits. Refresh every 500 ms
-                    // keeps the window repainting meanwhile.
+                    // This holds the release until maketorrent exits. Every 500 ms DoEvents runs the
+                    // log and progress updates queued by the output thread, and Refresh repaints;
+                    // WaitForExit then waits for the last output lines, and DoEvents adds them.
                     while (!MakeTor.HasExited)
                     {
                         System.Threading.Thread.Sleep(500);
+                        Application.DoEvents();
                         this.Refresh();
                     }
 
+                    MakeTor.WaitForExit();
+                    Application.DoEvents();
                     progressBar1.Visible = false;
 
                     // Success needs both exit code 0 and the expected output file on disk.
@@ -659,11 +669,14 @@ namespace TalriDex
                                 infoTextAdd("I", "      Posting reply in distro thread... Not logged in, Logging in... Login OK");
                         }
                         // The distro reply always goes to the fixed ids 54 and 860, with the
-                        // release name and tracker URL in the text.
-                        if (forumAPI.ReplyTopic(baseURLforum, 54, 860, "released - " + trackerReleaseName.Text, trackerReleaseName.Text + " Released at " + trackerURL.Text, loginCookForum) != null)
-                            infoTextAdd("I", "    Posting reply in distro thread... Done!");
-                        else
-                            infoTextAdd("W", "    Posting reply in distro thread... Failed!");
+                        // release name and tracker URL in the text; it is sent only once logged in.
+                        if (loginCookForum != null)
+                        {
+                            if (forumAPI.ReplyTopic(baseURLforum, 54, 860, "released - " + trackerReleaseName.Text, trackerReleaseName.Text + " Released at " + trackerURL.Text, loginCookForum) != null)
+                                infoTextAdd("I", "    Posting reply in distro thread... Done!");
+                            else
+                                infoTextAdd("W", "    Posting reply in distro thread... Failed!");
+                        }
                     }
 
                     // ANNOUNCE TRACKERURL in IRC
@@ -1068,6 +1081,11 @@ namespace TalriDex
 
                 forumPostEn.Checked =  showTorrent.forumPost;
                 forumSubCategory.SelectedIndex = showTorrent.forumCategory;
+                forumSubject.Text = showTorrent.forumSubject;
+                forumMsg.Text = showTorrent.forumMsg;
+
+                checkBox1.Checked = showTorrent.MoveForum;
+                forumMovePost.SelectedIndex = showTorrent.MoveForumID;
 
             }
         }
