@@ -64,6 +64,9 @@ namespace ForumWrapper
                 str = resp.GetResponseStream();
                 sr = new StreamReader(str);
                 src = sr.ReadToEnd();
+                sr.Close();
+                str.Close();
+                resp.Close();
 
                 // Regex.Split with a capturing group puts the captured text into the result array,
                 // so [1] is the first capture. For a line ending in sid=abc" the array is [text
@@ -77,10 +80,6 @@ namespace ForumWrapper
                 {
                     return null;
                 }
-
-                sr.Close();
-                str.Close();
-                resp.Close();
             }
             catch
             {
@@ -103,6 +102,7 @@ namespace ForumWrapper
             webrequest.ContentLength = requestBytes.Length;
             str = webrequest.GetRequestStream();
             str.Write(requestBytes, 0, requestBytes.Length);
+            str.Close();
 
             try
             {
@@ -110,6 +110,9 @@ namespace ForumWrapper
                 str = resp.GetResponseStream();
                 sr = new StreamReader(str);
                 src = sr.ReadToEnd();
+                sr.Close();
+                str.Close();
+                resp.Close();
 
                 // confirm_key, user_id and redirect all come from the confirmation form and are
                 // echoed back in the final request. A missing field ends the move with null.
@@ -139,10 +142,6 @@ namespace ForumWrapper
                 {
                     return null;
                 }
-
-                sr.Close();
-                str.Close();
-                resp.Close();
             }
             catch
             {
@@ -152,8 +151,8 @@ namespace ForumWrapper
             }
 
             // The confirm_key and redirect values read from the form are placed in the query
-            // string.
-            webrequest = (HttpWebRequest)HttpWebRequest.Create(baseURL + "/mcp.php?f=" + CatID.ToString() + "&t=" + topicID.ToString() + "start=0&quickmod=1&redirect=" + redirect + "&confirm_key=" + confirm_key);
+            // string; redirect is taken out of its HTML attribute and URL-encoded.
+            webrequest = (HttpWebRequest)HttpWebRequest.Create(baseURL + "/mcp.php?f=" + CatID.ToString() + "&t=" + topicID.ToString() + "&start=0&quickmod=1&redirect=" + HttpUtility.UrlEncode(HttpUtility.HtmlDecode(redirect)) + "&confirm_key=" + confirm_key);
             webrequest.CookieContainer = new CookieContainer();
             webrequest.CookieContainer.Add(LoginCookie);
 
@@ -177,6 +176,7 @@ namespace ForumWrapper
             webrequest.ContentLength = requestBytes.Length;
             str = webrequest.GetRequestStream();
             str.Write(requestBytes, 0, requestBytes.Length);
+            str.Close();
 
             try
             {
@@ -184,6 +184,9 @@ namespace ForumWrapper
                 str = resp.GetResponseStream();
                 sr = new StreamReader(str);
                 response = sr.ReadToEnd();
+                sr.Close();
+                str.Close();
+                resp.Close();
 
                 // Success is judged only by the English confirmation text. A forum in another
                 // language or with changed wording yields null even if the move happened.
@@ -227,6 +230,9 @@ namespace ForumWrapper
                 str = resp.GetResponseStream();
                 sr = new StreamReader(str);
                 response = sr.ReadToEnd();
+                sr.Close();
+                str.Close();
+                resp.Close();
 
                 // creation_time, lastclick and form_token must be sent back unchanged with the
                 // post; any one missing aborts before anything is submitted.
@@ -256,10 +262,6 @@ namespace ForumWrapper
                 {
                     return null;
                 }
-
-                sr.Close();
-                str.Close();
-                resp.Close();
             }
             catch
             {
@@ -344,6 +346,9 @@ namespace ForumWrapper
                 str = resp.GetResponseStream();
                 sr = new StreamReader(str);
                 response = sr.ReadToEnd();
+                sr.Close();
+                str.Close();
+                resp.Close();
 
                 if (Regex.IsMatch(response, "name=\"creation_time\".*value=\"(.*)\""))
                 {
@@ -371,10 +376,6 @@ namespace ForumWrapper
                 {
                     return null;
                 }
-
-                sr.Close();
-                str.Close();
-                resp.Close();
             }
             catch
             {
@@ -447,6 +448,9 @@ namespace ForumWrapper
                 str = resp.GetResponseStream();
                 sr = new StreamReader(str);
                 response = sr.ReadToEnd();
+                sr.Close();
+                str.Close();
+                resp.Close();
                 if (Regex.IsMatch(response, "name=\"sid\".*value=\"(.*)\""))
                 {
                     sid = Regex.Split(response, "name=\"sid\".*value=\"(.*)\"")[1];
@@ -455,9 +459,6 @@ namespace ForumWrapper
                 {
                     return null;
                 }
-                sr.Close();
-                str.Close();
-                resp.Close();
             }
             catch
             {
@@ -493,6 +494,8 @@ namespace ForumWrapper
             str = resp.GetResponseStream();
             sr = new StreamReader(str);
             response = sr.ReadToEnd();
+            // The cookies are taken before the response is closed.
+            CookieCollection cookies = resp.Cookies;
             sr.Close();
             str.Close();
             resp.Close();
@@ -501,7 +504,7 @@ namespace ForumWrapper
             {
                 // Only the cookies set on this login response are returned; those from the first
                 // GET stay in the local container.
-                return resp.Cookies;
+                return cookies;
             }
             else
             {
@@ -545,6 +548,8 @@ namespace ForumWrapper
                         list.Add(new forumCategory(Convert.ToInt32(regexObj.Split(line)[1]), regexObj.Split(line)[2]));
                     }
                 }
+                sr.Close();
+                resp.Close();
                 return list;
             }
             catch
@@ -578,7 +583,7 @@ namespace ForumWrapper
                 StreamReader sr = new StreamReader(resp.GetResponseStream());
                 string line;
                 bool subcat = false;
-                Regex regexObjMainCats = new Regex("<div class=\"cap-left\"><div class=\"cap-right\">.*viewforum.php\\?f=" + mainCat.ToString() + ".*\">(.*)</a>");
+                Regex regexObjMainCats = new Regex("<div class=\"cap-left\"><div class=\"cap-right\">.*viewforum.php\\?f=" + mainCat.ToString() + "\\b.*\">(.*)</a>");
                 Regex regexObjMainCatsGeneral = new Regex("<div class=\"cap-left\"><div class=\"cap-right\">.*viewforum.php\\?f=.*\">.*</a>");
                 Regex regexObjSubCats = new Regex("a class=\"forumlink.*viewforum.php\\?f=(\\d+).*\">(.*)</a>");
 
@@ -603,6 +608,8 @@ namespace ForumWrapper
                         list.Add(new forumCategory(Convert.ToInt32(regexObjSubCats.Split(line)[1]), regexObjSubCats.Split(line)[2]));
                     }
                 }
+                sr.Close();
+                resp.Close();
                 return list;
             }
             catch
@@ -646,6 +653,8 @@ namespace ForumWrapper
 
                     }
                 }
+                sr.Close();
+                resp.Close();
                 return list;
             }
             catch

@@ -40,6 +40,7 @@ namespace StubHosts
             new Section { Id = 1, Name = "TV-Evroria Releases", Forums = new Dictionary<int, string> { { 21, "Dramas" }, { 22, "Variety" } } },
             new Section { Id = 2, Name = "Community", Forums = new Dictionary<int, string> { { 31, "General" } } },
             new Section { Id = 3, Name = "Staff", Private = true, Forums = new Dictionary<int, string> { { 54, "Distro" }, { 155, "RAWs" } } },
+            new Section { Id = 32, Name = "Archive", Forums = new Dictionary<int, string> { { 33, "Old releases" } } },
         };
         public readonly Dictionary<int, Topic> Topics = new Dictionary<int, Topic>
         {

@@ -142,7 +142,8 @@ namespace TalriDex.Tests
                 Ui.Get<CheckBox>(form, "forumPostEn").Checked = true;
                 Ui.Click(form, "forumMainCategoryFetch");
                 ComboBox main = Ui.Get<ComboBox>(form, "forumCategory");
-                Assert.Equal(new[] { "Select category...", "TV-Evroria Releases", "Community", "Staff" }, main.Items.Cast<object>().Select(i => i.ToString()));
+                Assert.Equal(new[] { "Select category...", "TV-Evroria Releases", "Community", "Staff", "Archive" }, main.Items.Cast<object>().Select(i => i.ToString()));
+                // Staff is section 3; section 32's forums are not its own.
                 main.SelectedIndex = 3;
                 Assert.Equal(new[] { "Select sub-category...", "Distro", "RAWs" }, Ui.Get<ComboBox>(form, "forumSubCategory").Items.Cast<object>().Select(i => i.ToString()));
             }
