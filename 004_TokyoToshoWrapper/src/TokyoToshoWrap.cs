@@ -34,6 +34,8 @@ namespace TokyoToshoWrapper
                         returnlist.Add(new toshoCategory(Convert.ToInt32(usenetTorrentUrlRegex.Split(inputString)[1]), usenetTorrentUrlRegex.Split(inputString)[2]));
                     }
                 }
+                sr.Close();
+                WResp.Close();
                 return returnlist;
             }
             catch
@@ -55,13 +57,12 @@ namespace TokyoToshoWrapper
 
             HttpWebRequest WebReq = (HttpWebRequest)WebRequest.Create(baseURL + "/new.php");
 
+            // Computed before URL-encoding, so the count is of the comment's own characters: a
+            // 159-character comment yields 1 whatever characters it holds.
+            string Countdown = HttpUtility.UrlEncode(Convert.ToString(160 - Comment.Length), Encoding.GetEncoding("utf-8"));
             torrentURL = HttpUtility.UrlEncode(torrentURL, Encoding.GetEncoding("utf-8"));
             Comment = HttpUtility.UrlEncode(Comment, Encoding.GetEncoding("utf-8"));
             WEB = HttpUtility.UrlEncode(WEB, Encoding.GetEncoding("utf-8"));
-            // Computed after URL-encoding, so the count drops for every escaped character: a
-            // 159-character comment containing 10 spaces encodes to 159 characters with "+" and
-            // yields 1, but 10 "&" signs become "%26" and push it to -19.
-            string Countdown = HttpUtility.UrlEncode(Convert.ToString(160 - Comment.Length), Encoding.GetEncoding("utf-8"));
             Category = HttpUtility.UrlEncode(Category, Encoding.GetEncoding("utf-8"));
 
             string PostData = "type=" + Category + "&url=" + torrentURL + "&comment=" + Comment + "&website=" + WEB + "&countdown=" + Countdown + "&send=Submit%20New%20Torrent";
