@@ -62,11 +62,11 @@ namespace TalriDex
             this.forumPost = new System.Windows.Forms.GroupBox();
             this.forumRAWTopicsFetch = new System.Windows.Forms.Button();
             this.forumMovePost = new System.Windows.Forms.ComboBox();
-            this.label18 = new System.Windows.Forms.Label();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
-            this.label16 = new System.Windows.Forms.Label();
+            this.forumMovePostLabel = new System.Windows.Forms.Label();
+            this.forumRAWMove = new System.Windows.Forms.CheckBox();
+            this.forumSubjectLabel = new System.Windows.Forms.Label();
             this.forumMsg = new System.Windows.Forms.TextBox();
-            this.label8 = new System.Windows.Forms.Label();
+            this.forumMsgLabel = new System.Windows.Forms.Label();
             this.forumSubject = new System.Windows.Forms.TextBox();
             this.forumMainCategoryFetch = new System.Windows.Forms.Button();
             this.label10 = new System.Windows.Forms.Label();
@@ -78,8 +78,8 @@ namespace TalriDex
             this.releaseBtn = new System.Windows.Forms.Button();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.setSaveSets = new System.Windows.Forms.CheckBox();
-            this.checkBox3 = new System.Windows.Forms.CheckBox();
-            this.checkBox2 = new System.Windows.Forms.CheckBox();
+            this.setForumPassSame = new System.Windows.Forms.CheckBox();
+            this.setForumUserSame = new System.Windows.Forms.CheckBox();
             this.setForumPass = new System.Windows.Forms.TextBox();
             this.setForumUser = new System.Windows.Forms.TextBox();
             this.label7 = new System.Windows.Forms.Label();
@@ -88,14 +88,14 @@ namespace TalriDex
             this.setTrackerUser = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.listBox2 = new System.Windows.Forms.ListBox();
+            this.pendingList = new System.Windows.Forms.ListBox();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.pendingShow = new System.Windows.Forms.ToolStripMenuItem();
             this.pendingRemove = new System.Windows.Forms.ToolStripMenuItem();
-            this.listBox1 = new System.Windows.Forms.ListBox();
+            this.logList = new System.Windows.Forms.ListBox();
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.copyToClipboardToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.saToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.trackerOpenFileDlg = new System.Windows.Forms.OpenFileDialog();
             this.logSaveDlg = new System.Windows.Forms.SaveFileDialog();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -126,8 +126,8 @@ namespace TalriDex
             // 
             // splitContainer1.Panel2
             // 
-            this.splitContainer1.Panel2.Controls.Add(this.listBox2);
-            this.splitContainer1.Panel2.Controls.Add(this.listBox1);
+            this.splitContainer1.Panel2.Controls.Add(this.pendingList);
+            this.splitContainer1.Panel2.Controls.Add(this.logList);
             this.splitContainer1.Size = new System.Drawing.Size(792, 426);
             this.splitContainer1.SplitterDistance = 313;
             this.splitContainer1.TabIndex = 0;
@@ -480,11 +480,11 @@ namespace TalriDex
             | System.Windows.Forms.AnchorStyles.Right)));
             this.forumPost.Controls.Add(this.forumRAWTopicsFetch);
             this.forumPost.Controls.Add(this.forumMovePost);
-            this.forumPost.Controls.Add(this.label18);
-            this.forumPost.Controls.Add(this.checkBox1);
-            this.forumPost.Controls.Add(this.label16);
+            this.forumPost.Controls.Add(this.forumMovePostLabel);
+            this.forumPost.Controls.Add(this.forumRAWMove);
+            this.forumPost.Controls.Add(this.forumSubjectLabel);
             this.forumPost.Controls.Add(this.forumMsg);
-            this.forumPost.Controls.Add(this.label8);
+            this.forumPost.Controls.Add(this.forumMsgLabel);
             this.forumPost.Controls.Add(this.forumSubject);
             this.forumPost.Controls.Add(this.forumMainCategoryFetch);
             this.forumPost.Controls.Add(this.label10);
@@ -520,37 +520,37 @@ namespace TalriDex
             this.forumMovePost.TabIndex = 15;
             this.forumMovePost.Visible = false;
             // 
-            // label18
+            // forumMovePostLabel
             // 
-            this.label18.AutoSize = true;
-            this.label18.Location = new System.Drawing.Point(2, 77);
-            this.label18.Name = "label18";
-            this.label18.Size = new System.Drawing.Size(76, 13);
-            this.label18.TabIndex = 14;
-            this.label18.Text = "Topic to Move";
-            this.label18.Visible = false;
+            this.forumMovePostLabel.AutoSize = true;
+            this.forumMovePostLabel.Location = new System.Drawing.Point(2, 77);
+            this.forumMovePostLabel.Name = "forumMovePostLabel";
+            this.forumMovePostLabel.Size = new System.Drawing.Size(76, 13);
+            this.forumMovePostLabel.TabIndex = 14;
+            this.forumMovePostLabel.Text = "Topic to Move";
+            this.forumMovePostLabel.Visible = false;
             // 
-            // checkBox1
+            // forumRAWMove
             // 
-            this.checkBox1.AutoSize = true;
-            this.checkBox1.Enabled = false;
-            this.checkBox1.Location = new System.Drawing.Point(231, 0);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(113, 17);
-            this.checkBox1.TabIndex = 13;
-            this.checkBox1.Text = "Forum RAW move";
-            this.checkBox1.UseVisualStyleBackColor = true;
-            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.forumRAWMove.AutoSize = true;
+            this.forumRAWMove.Enabled = false;
+            this.forumRAWMove.Location = new System.Drawing.Point(231, 0);
+            this.forumRAWMove.Name = "forumRAWMove";
+            this.forumRAWMove.Size = new System.Drawing.Size(113, 17);
+            this.forumRAWMove.TabIndex = 13;
+            this.forumRAWMove.Text = "Forum RAW move";
+            this.forumRAWMove.UseVisualStyleBackColor = true;
+            this.forumRAWMove.CheckedChanged += new System.EventHandler(this.forumRAWMove_CheckedChanged);
             // 
-            // label16
+            // forumSubjectLabel
             // 
-            this.label16.AutoSize = true;
-            this.label16.Enabled = false;
-            this.label16.Location = new System.Drawing.Point(2, 76);
-            this.label16.Name = "label16";
-            this.label16.Size = new System.Drawing.Size(43, 13);
-            this.label16.TabIndex = 12;
-            this.label16.Text = "Subject";
+            this.forumSubjectLabel.AutoSize = true;
+            this.forumSubjectLabel.Enabled = false;
+            this.forumSubjectLabel.Location = new System.Drawing.Point(2, 76);
+            this.forumSubjectLabel.Name = "forumSubjectLabel";
+            this.forumSubjectLabel.Size = new System.Drawing.Size(43, 13);
+            this.forumSubjectLabel.TabIndex = 12;
+            this.forumSubjectLabel.Text = "Subject";
             // 
             // forumMsg
             // 
@@ -564,15 +564,15 @@ namespace TalriDex
             this.forumMsg.Size = new System.Drawing.Size(252, 34);
             this.forumMsg.TabIndex = 11;
             // 
-            // label8
+            // forumMsgLabel
             // 
-            this.label8.AutoSize = true;
-            this.label8.Enabled = false;
-            this.label8.Location = new System.Drawing.Point(2, 102);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(50, 13);
-            this.label8.TabIndex = 10;
-            this.label8.Text = "Message";
+            this.forumMsgLabel.AutoSize = true;
+            this.forumMsgLabel.Enabled = false;
+            this.forumMsgLabel.Location = new System.Drawing.Point(2, 102);
+            this.forumMsgLabel.Name = "forumMsgLabel";
+            this.forumMsgLabel.Size = new System.Drawing.Size(50, 13);
+            this.forumMsgLabel.TabIndex = 10;
+            this.forumMsgLabel.Text = "Message";
             // 
             // forumSubject
             // 
@@ -675,15 +675,15 @@ namespace TalriDex
             this.releaseBtn.TabIndex = 8;
             this.releaseBtn.Text = "Release It!";
             this.releaseBtn.UseVisualStyleBackColor = true;
-            this.releaseBtn.Click += new System.EventHandler(this.button1_Click);
+            this.releaseBtn.Click += new System.EventHandler(this.releaseBtn_Click);
             // 
             // groupBox3
             // 
             this.groupBox3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox3.Controls.Add(this.setSaveSets);
-            this.groupBox3.Controls.Add(this.checkBox3);
-            this.groupBox3.Controls.Add(this.checkBox2);
+            this.groupBox3.Controls.Add(this.setForumPassSame);
+            this.groupBox3.Controls.Add(this.setForumUserSame);
             this.groupBox3.Controls.Add(this.setForumPass);
             this.groupBox3.Controls.Add(this.setForumUser);
             this.groupBox3.Controls.Add(this.label7);
@@ -711,33 +711,33 @@ namespace TalriDex
             this.setSaveSets.UseVisualStyleBackColor = true;
             this.setSaveSets.CheckedChanged += new System.EventHandler(this.setSaveSets_CheckedChanged);
             // 
-            // checkBox3
+            // setForumPassSame
             // 
-            this.checkBox3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.checkBox3.AutoSize = true;
-            this.checkBox3.Checked = true;
-            this.checkBox3.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBox3.Location = new System.Drawing.Point(228, 92);
-            this.checkBox3.Name = "checkBox3";
-            this.checkBox3.Size = new System.Drawing.Size(112, 17);
-            this.checkBox3.TabIndex = 9;
-            this.checkBox3.Text = "Same as Trackers";
-            this.checkBox3.UseVisualStyleBackColor = true;
-            this.checkBox3.CheckedChanged += new System.EventHandler(this.checkBox3_CheckedChanged);
+            this.setForumPassSame.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.setForumPassSame.AutoSize = true;
+            this.setForumPassSame.Checked = true;
+            this.setForumPassSame.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.setForumPassSame.Location = new System.Drawing.Point(228, 92);
+            this.setForumPassSame.Name = "setForumPassSame";
+            this.setForumPassSame.Size = new System.Drawing.Size(112, 17);
+            this.setForumPassSame.TabIndex = 9;
+            this.setForumPassSame.Text = "Same as Trackers";
+            this.setForumPassSame.UseVisualStyleBackColor = true;
+            this.setForumPassSame.CheckedChanged += new System.EventHandler(this.setForumPassSame_CheckedChanged);
             // 
-            // checkBox2
+            // setForumUserSame
             // 
-            this.checkBox2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.checkBox2.AutoSize = true;
-            this.checkBox2.Checked = true;
-            this.checkBox2.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBox2.Location = new System.Drawing.Point(228, 68);
-            this.checkBox2.Name = "checkBox2";
-            this.checkBox2.Size = new System.Drawing.Size(112, 17);
-            this.checkBox2.TabIndex = 8;
-            this.checkBox2.Text = "Same as Trackers";
-            this.checkBox2.UseVisualStyleBackColor = true;
-            this.checkBox2.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this.setForumUserSame.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.setForumUserSame.AutoSize = true;
+            this.setForumUserSame.Checked = true;
+            this.setForumUserSame.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.setForumUserSame.Location = new System.Drawing.Point(228, 68);
+            this.setForumUserSame.Name = "setForumUserSame";
+            this.setForumUserSame.Size = new System.Drawing.Size(112, 17);
+            this.setForumUserSame.TabIndex = 8;
+            this.setForumUserSame.Text = "Same as Trackers";
+            this.setForumUserSame.UseVisualStyleBackColor = true;
+            this.setForumUserSame.CheckedChanged += new System.EventHandler(this.setForumUserSame_CheckedChanged);
             // 
             // setForumPass
             // 
@@ -817,19 +817,19 @@ namespace TalriDex
             this.label4.TabIndex = 0;
             this.label4.Text = "Tracker Username:";
             // 
-            // listBox2
+            // pendingList
             // 
-            this.listBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.pendingList.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.listBox2.ContextMenuStrip = this.contextMenuStrip1;
-            this.listBox2.FormattingEnabled = true;
-            this.listBox2.HorizontalScrollbar = true;
-            this.listBox2.IntegralHeight = false;
-            this.listBox2.Location = new System.Drawing.Point(437, 0);
-            this.listBox2.Name = "listBox2";
-            this.listBox2.ScrollAlwaysVisible = true;
-            this.listBox2.Size = new System.Drawing.Size(353, 108);
-            this.listBox2.TabIndex = 1;
+            this.pendingList.ContextMenuStrip = this.contextMenuStrip1;
+            this.pendingList.FormattingEnabled = true;
+            this.pendingList.HorizontalScrollbar = true;
+            this.pendingList.IntegralHeight = false;
+            this.pendingList.Location = new System.Drawing.Point(437, 0);
+            this.pendingList.Name = "pendingList";
+            this.pendingList.ScrollAlwaysVisible = true;
+            this.pendingList.Size = new System.Drawing.Size(353, 108);
+            this.pendingList.TabIndex = 1;
             // 
             // contextMenuStrip1
             // 
@@ -853,26 +853,26 @@ namespace TalriDex
             this.pendingRemove.Text = "Remove";
             this.pendingRemove.Click += new System.EventHandler(this.pendingRemove_Click);
             // 
-            // listBox1
+            // logList
             // 
-            this.listBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.logList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.listBox1.ContextMenuStrip = this.contextMenuStrip2;
-            this.listBox1.FormattingEnabled = true;
-            this.listBox1.HorizontalScrollbar = true;
-            this.listBox1.IntegralHeight = false;
-            this.listBox1.Location = new System.Drawing.Point(0, 0);
-            this.listBox1.Name = "listBox1";
-            this.listBox1.ScrollAlwaysVisible = true;
-            this.listBox1.Size = new System.Drawing.Size(431, 107);
-            this.listBox1.TabIndex = 0;
+            this.logList.ContextMenuStrip = this.contextMenuStrip2;
+            this.logList.FormattingEnabled = true;
+            this.logList.HorizontalScrollbar = true;
+            this.logList.IntegralHeight = false;
+            this.logList.Location = new System.Drawing.Point(0, 0);
+            this.logList.Name = "logList";
+            this.logList.ScrollAlwaysVisible = true;
+            this.logList.Size = new System.Drawing.Size(431, 107);
+            this.logList.TabIndex = 0;
             // 
             // contextMenuStrip2
             // 
             this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.copyToClipboardToolStripMenuItem,
-            this.saToolStripMenuItem});
+            this.saveLogToolStripMenuItem});
             this.contextMenuStrip2.Name = "contextMenuStrip2";
             this.contextMenuStrip2.Size = new System.Drawing.Size(177, 48);
             // 
@@ -883,12 +883,12 @@ namespace TalriDex
             this.copyToClipboardToolStripMenuItem.Text = "Copy to Clipboard";
             this.copyToClipboardToolStripMenuItem.Click += new System.EventHandler(this.copyToClipboardToolStripMenuItem_Click);
             // 
-            // saToolStripMenuItem
+            // saveLogToolStripMenuItem
             // 
-            this.saToolStripMenuItem.Name = "saToolStripMenuItem";
-            this.saToolStripMenuItem.Size = new System.Drawing.Size(176, 22);
-            this.saToolStripMenuItem.Text = "Save whole log to file";
-            this.saToolStripMenuItem.Click += new System.EventHandler(this.saToolStripMenuItem_Click);
+            this.saveLogToolStripMenuItem.Name = "saveLogToolStripMenuItem";
+            this.saveLogToolStripMenuItem.Size = new System.Drawing.Size(176, 22);
+            this.saveLogToolStripMenuItem.Text = "Save whole log to file";
+            this.saveLogToolStripMenuItem.Click += new System.EventHandler(this.saveLogToolStripMenuItem_Click);
             // 
             // trackerOpenFileDlg
             // 
@@ -934,7 +934,7 @@ namespace TalriDex
         #endregion
 
         private System.Windows.Forms.SplitContainer splitContainer1;
-        private System.Windows.Forms.ListBox listBox1;
+        private System.Windows.Forms.ListBox logList;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox trackerFileName;
         private System.Windows.Forms.GroupBox forumPost;
@@ -955,8 +955,8 @@ namespace TalriDex
         private System.Windows.Forms.TextBox setTrackerUser;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.CheckBox checkBox3;
-        private System.Windows.Forms.CheckBox checkBox2;
+        private System.Windows.Forms.CheckBox setForumPassSame;
+        private System.Windows.Forms.CheckBox setForumUserSame;
         private System.Windows.Forms.TextBox setForumPass;
         private System.Windows.Forms.TextBox setForumUser;
         private System.Windows.Forms.Button forumMainCategoryFetch;
@@ -978,19 +978,19 @@ namespace TalriDex
         private System.Windows.Forms.TextBox toshoWeb;
         private System.Windows.Forms.CheckBox IRCnotify;
         private System.Windows.Forms.Label label15;
-        private System.Windows.Forms.ListBox listBox2;
+        private System.Windows.Forms.ListBox pendingList;
         private System.Windows.Forms.CheckBox futureRelease;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem pendingShow;
         private System.Windows.Forms.ToolStripMenuItem pendingRemove;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
         private System.Windows.Forms.ToolStripMenuItem copyToClipboardToolStripMenuItem;
-        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label forumSubjectLabel;
         private System.Windows.Forms.TextBox forumMsg;
-        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label forumMsgLabel;
         private System.Windows.Forms.TextBox forumSubject;
         private System.Windows.Forms.SplitContainer splitContainer2;
-        private System.Windows.Forms.ToolStripMenuItem saToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveLogToolStripMenuItem;
         private System.Windows.Forms.SaveFileDialog logSaveDlg;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.RadioButton trackerOther;
@@ -998,8 +998,8 @@ namespace TalriDex
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.CheckBox setSaveSets;
         private System.Windows.Forms.CheckBox distroPost;
-        private System.Windows.Forms.CheckBox checkBox1;
-        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.CheckBox forumRAWMove;
+        private System.Windows.Forms.Label forumMovePostLabel;
         private System.Windows.Forms.ComboBox forumMovePost;
         private System.Windows.Forms.Button forumRAWTopicsFetch;
     }

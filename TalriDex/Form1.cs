@@ -188,8 +188,8 @@ namespace TalriDex
 
                     // Restoring these checkboxes can fire their CheckedChanged handlers. The forum
                     // fields are read after them, so the saved forum values are what remains.
-                    checkBox2.Checked = nacitaj.ReadBoolean();
-                    checkBox3.Checked = nacitaj.ReadBoolean();
+                    setForumUserSame.Checked = nacitaj.ReadBoolean();
+                    setForumPassSame.Checked = nacitaj.ReadBoolean();
 
                     setForumUser.Text = sifrovani.Sifrace.desifrace(nacitaj.ReadString(), (codeNr).ToString());
                     setForumPass.Text = sifrovani.Sifrace.desifrace(nacitaj.ReadString(), (codeNr).ToString());
@@ -205,15 +205,15 @@ namespace TalriDex
         {
             // Calls from a non-UI thread are queued through BeginInvoke and end up in the else
             // branch on the UI thread, in the order they came.
-            if (this.listBox1.InvokeRequired)
+            if (this.logList.InvokeRequired)
             {
                 infoTextAddCallBack op = new infoTextAddCallBack(infoTextAddBack);
                 this.BeginInvoke(op, new object[] { type, text });                
             }
             else
             {
-                listBox1.Items.Insert(0,"[" + type + "] " + text);
-                listBox1.Refresh();
+                logList.Items.Insert(0,"[" + type + "] " + text);
+                logList.Refresh();
             }
 
         }
@@ -223,8 +223,8 @@ namespace TalriDex
         {
             // Newest entries go on top. This version does not marshal, so it must only be called
             // on the UI thread.
-            listBox1.Items.Insert(0, "[" + type + "] " + text);
-            listBox1.Refresh();
+            logList.Items.Insert(0, "[" + type + "] " + text);
+            logList.Refresh();
         }
 
         // Update progressbar
@@ -232,7 +232,7 @@ namespace TalriDex
         {
             // The same BeginInvoke pattern as infoTextAddBack; the value must lie in the progress
             // bar's range.
-            if (this.listBox1.InvokeRequired)
+            if (this.logList.InvokeRequired)
             {
                 torrentProgressAddCallBack op = new torrentProgressAddCallBack(torrentProgress);
                 this.BeginInvoke(op, new object[] { val });                
@@ -261,7 +261,7 @@ namespace TalriDex
         }
 
         // MAIN - Release Torrent
-        private void button1_Click(object sender, EventArgs e)
+        private void releaseBtn_Click(object sender, EventArgs e)
         {
             // Validation
             if (setTrackerUser.Text == "" || setTrackerPass.Text == "")
@@ -313,7 +313,7 @@ namespace TalriDex
                     return;
                 }
 
-                if (!checkBox1.Checked)
+                if (!forumRAWMove.Checked)
                 {
                     if (forumSubject.Text == "") 
                     {
@@ -356,13 +356,13 @@ namespace TalriDex
                 newPending.forumSubject = forumSubject.Text;
                 newPending.forumMsg = forumMsg.Text;
 
-                newPending.MoveForum = checkBox1.Checked;
+                newPending.MoveForum = forumRAWMove.Checked;
                 newPending.MoveForumID = forumMovePost.SelectedIndex;
 
-                listBox2.Items.Add(newPending);
+                pendingList.Items.Add(newPending);
                 return;
             }
-            else if (listBox2.Items.Count == 0)
+            else if (pendingList.Items.Count == 0)
             {
                 releaseTorrent onePending = new releaseTorrent();
 
@@ -382,16 +382,16 @@ namespace TalriDex
                 onePending.forumSubject = forumSubject.Text;
                 onePending.forumMsg = forumMsg.Text;
 
-                onePending.MoveForum = checkBox1.Checked;
+                onePending.MoveForum = forumRAWMove.Checked;
                 onePending.MoveForumID = forumMovePost.SelectedIndex;
-                listBox2.Items.Add(onePending);
+                pendingList.Items.Add(onePending);
             }
 
             List<releaseTorrent> pendingReleases = new List<releaseTorrent>();
 
             // The items are copied into a separate list because the loop removes each release from
-            // listBox2. Enumerating Items while removing from it would throw.
-            foreach (releaseTorrent release in listBox2.Items)
+            // pendingList. Enumerating Items while removing from it would throw.
+            foreach (releaseTorrent release in pendingList.Items)
             {
                 pendingReleases.Add(release);
             }
@@ -429,7 +429,7 @@ namespace TalriDex
                 forumSubject.Text = release.forumSubject;
                 forumMsg.Text = release.forumMsg;
 
-                checkBox1.Checked = release.MoveForum;
+                forumRAWMove.Checked = release.MoveForum;
                 forumMovePost.SelectedIndex = release.MoveForumID;
                 
                 infoTextAdd("I", "  Releasing \"" + trackerReleaseName.Text+ "\"...");
@@ -453,7 +453,7 @@ namespace TalriDex
                         infoTextAdd("E", "    You choose \"Torrent File\" but selected file isn't .torrent!");
                         infoTextAdd("E", "    Error: maketorrent.exe not found! I can't do .torrent file by myself!");
                         infoTextAdd("E", "  Releasing \"" + trackerReleaseName.Text + "\"... Failed!");
-                        listBox2.Items.Remove(release);
+                        pendingList.Items.Remove(release);
                         continue;
                     }
                 }
@@ -523,7 +523,7 @@ namespace TalriDex
                         {
                             infoTextAdd("E", "    Creating torrent file... Uups ?! Should't be here! Check source file!");
                             infoTextAdd("E", "  Releasing \"" + trackerReleaseName.Text + "\"... Failed!");
-                            listBox2.Items.Remove(release);                            
+                            pendingList.Items.Remove(release);                            
                             continue;
                         }
 
@@ -532,7 +532,7 @@ namespace TalriDex
                     {
                         infoTextAdd("E", "    Creating torrent file... Error! (exit code: "+MakeTor.ExitCode.ToString()+")");
                         infoTextAdd("E", "  Releasing \"" + trackerReleaseName.Text + "\"... Failed!");
-                        listBox2.Items.Remove(release);
+                        pendingList.Items.Remove(release);
                         continue;
                     }
 
@@ -614,7 +614,7 @@ namespace TalriDex
                         if (loginCookForum != null)
                         {
                             // Move
-                            if (checkBox1.Checked)
+                            if (forumRAWMove.Checked)
                             {
                                 infoTextAdd("I", "      Moving thread... ");
                                 // 155 is the same fixed forum id used in
@@ -721,7 +721,7 @@ namespace TalriDex
                     infoTextAdd("I", "  Use right - Copy to Clipboard: \"" + trackerURL.Text);
                     // Each release leaves the queue whether it succeeded or failed, so a failed
                     // item is not retried in a later run.
-                    listBox2.Items.Remove(release);
+                    pendingList.Items.Remove(release);
                     infoTextAdd("I", "  Releasing \"" + trackerReleaseName.Text + "\"... Done");
                 }
                 else
@@ -729,10 +729,10 @@ namespace TalriDex
                     infoTextAdd("E", "    Uploading torrent on tracker... Failed!");
                     infoTextAdd("E", "    Error message: " + trackerURL.Text.Split('^')[1]);
                     infoTextAdd("E", "  Releasing \"" + trackerReleaseName.Text + "\"... Failed!");
-                    listBox2.Items.Remove(release);
+                    pendingList.Items.Remove(release);
                 }
                 // Anti-FLOOD for Multi-RELEASING
-                if (forumPostEn.Checked && listBox2.Items.Count > 0)
+                if (forumPostEn.Checked && pendingList.Items.Count > 0)
                 {
                     infoTextAdd("I", "  Delaying next release (to prevent fast posts on forum)... 20sec");
                     System.Threading.Thread.Sleep(20000);
@@ -769,7 +769,7 @@ namespace TalriDex
             if (loginCook == null)
             {
                 infoTextAdd("I", "Not logged in, Logging in...");
-                // The tracker login cookie is cached and reused for the uploads in button1_Click.
+                // The tracker login cookie is cached and reused for the uploads in releaseBtn_Click.
                 loginCook = trackerAPI.login(baseURL, setTrackerUser.Text, setTrackerPass.Text);
 
                 if (loginCook == null)
@@ -806,9 +806,9 @@ namespace TalriDex
         /// While checked, the forum user mirrors the tracker user and cannot be edited; unchecking
         /// clears it.
         /// </summary>
-        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        private void setForumUserSame_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBox2.Checked)
+            if (setForumUserSame.Checked)
             {
                 setForumUser.Enabled = false;
                 setForumUser.Text = setTrackerUser.Text;
@@ -821,11 +821,11 @@ namespace TalriDex
         }
 
         /// <summary>
-        /// The same mirroring as checkBox2, applied to the forum password.
+        /// The same mirroring as setForumUserSame, applied to the forum password.
         /// </summary>
-        private void checkBox3_CheckedChanged(object sender, EventArgs e)
+        private void setForumPassSame_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBox3.Checked)
+            if (setForumPassSame.Checked)
             {
                 setForumPass.Enabled = false;
                 setForumPass.Text = setTrackerPass.Text;
@@ -842,13 +842,13 @@ namespace TalriDex
         /// </summary>
         private void setTrackerUser_TextChanged(object sender, EventArgs e)
         {
-            if (checkBox2.Checked)
+            if (setForumUserSame.Checked)
                 setForumUser.Text = setTrackerUser.Text;
         }
 
         private void setTrackerPass_TextChanged(object sender, EventArgs e)
         {
-            if (checkBox3.Checked)
+            if (setForumPassSame.Checked)
                 setForumPass.Text = setTrackerPass.Text;
         }
 
@@ -1048,7 +1048,7 @@ namespace TalriDex
                 releaseBtn.Text = "Add for later release";
             else
             {
-                if (listBox2.Items.Count == 0)
+                if (pendingList.Items.Count == 0)
                     releaseBtn.Text = "Release It!";
                 else
                     releaseBtn.Text = "Release All";
@@ -1060,9 +1060,9 @@ namespace TalriDex
         {
             // Restores a queued item into the form. Stored combo indices assume the category lists
             // have not been refetched since queuing.
-            if (listBox2.SelectedIndex != -1)
+            if (pendingList.SelectedIndex != -1)
             {
-                releaseTorrent showTorrent = (releaseTorrent)listBox2.Items[listBox2.SelectedIndex];
+                releaseTorrent showTorrent = (releaseTorrent)pendingList.Items[pendingList.SelectedIndex];
 
                 trackerFileName.Text = showTorrent.trackerTorrentFile;
                 trackerReleaseName.Text = showTorrent.trackerReleaseName;
@@ -1084,27 +1084,27 @@ namespace TalriDex
                 forumSubject.Text = showTorrent.forumSubject;
                 forumMsg.Text = showTorrent.forumMsg;
 
-                checkBox1.Checked = showTorrent.MoveForum;
+                forumRAWMove.Checked = showTorrent.MoveForum;
                 forumMovePost.SelectedIndex = showTorrent.MoveForumID;
 
             }
         }
         private void pendingRemove_Click(object sender, EventArgs e)
         {
-            if (listBox2.SelectedIndex != -1)
+            if (pendingList.SelectedIndex != -1)
             {
-                infoTextAdd("I", "Removing " + ((releaseTorrent)listBox2.Items[listBox2.SelectedIndex]).trackerReleaseName + " from pending torrents...");
-                listBox2.Items.RemoveAt(listBox2.SelectedIndex);
+                infoTextAdd("I", "Removing " + ((releaseTorrent)pendingList.Items[pendingList.SelectedIndex]).trackerReleaseName + " from pending torrents...");
+                pendingList.Items.RemoveAt(pendingList.SelectedIndex);
             }
         }
 
         private void copyToClipboardToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (listBox1.SelectedIndex != -1)
+            if (logList.SelectedIndex != -1)
             {
                 // Drops the 4-character "[X] " type prefix; for example, "[I] Done" copies as
                 // "Done".
-                Clipboard.SetText(listBox1.Items[listBox1.SelectedIndex].ToString().Substring(4,listBox1.Items[listBox1.SelectedIndex].ToString().Length-4));
+                Clipboard.SetText(logList.Items[logList.SelectedIndex].ToString().Substring(4,logList.Items[logList.SelectedIndex].ToString().Length-4));
             }
         }
 
@@ -1113,13 +1113,13 @@ namespace TalriDex
 
         }
 
-        private void saToolStripMenuItem_Click(object sender, EventArgs e)
+        private void saveLogToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (logSaveDlg.ShowDialog() == DialogResult.OK)
             {
                 System.IO.StreamWriter file = System.IO.File.CreateText(logSaveDlg.FileName);
                 // The log is written in list order, which is newest first.
-                foreach (String line in listBox1.Items)
+                foreach (String line in logList.Items)
                 {
                     file.WriteLine(line);
 
@@ -1156,8 +1156,8 @@ namespace TalriDex
                 tlac.Write(sifrovani.Sifrace.sifrace(setTrackerUser.Text, (code).ToString()));
                 tlac.Write(sifrovani.Sifrace.sifrace(setTrackerPass.Text, (code).ToString()));
 
-                tlac.Write(checkBox2.Checked);
-                tlac.Write(checkBox3.Checked);
+                tlac.Write(setForumUserSame.Checked);
+                tlac.Write(setForumPassSame.Checked);
 
                 tlac.Write(sifrovani.Sifrace.sifrace(setForumUser.Text, (code).ToString()));
                 tlac.Write(sifrovani.Sifrace.sifrace(setForumPass.Text, (code).ToString()));
@@ -1181,18 +1181,18 @@ namespace TalriDex
         }
 
         // Forum RAW move
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void forumRAWMove_CheckedChanged(object sender, EventArgs e)
         {
             // RAW move mode hides the subject and message fields and shows the topic picker
             // instead. Validation follows the same switch.
-            forumMsg.Visible = !checkBox1.Checked;
-            forumSubject.Visible = !checkBox1.Checked;
-            label16.Visible = !checkBox1.Checked;
-            label8.Visible = !checkBox1.Checked;
+            forumMsg.Visible = !forumRAWMove.Checked;
+            forumSubject.Visible = !forumRAWMove.Checked;
+            forumSubjectLabel.Visible = !forumRAWMove.Checked;
+            forumMsgLabel.Visible = !forumRAWMove.Checked;
 
-            label18.Visible = checkBox1.Checked;
-            forumMovePost.Visible = checkBox1.Checked;
-            forumRAWTopicsFetch.Visible = checkBox1.Checked;
+            forumMovePostLabel.Visible = forumRAWMove.Checked;
+            forumMovePost.Visible = forumRAWMove.Checked;
+            forumRAWTopicsFetch.Visible = forumRAWMove.Checked;
         }
 
         // Fetch Topics for move

@@ -70,7 +70,7 @@ namespace TalriDex.Tests
         {
             File.Delete("talridex.dat");
             Form1 form = Ui.OpenLoggedIn();
-            Ui.Get<CheckBox>(form, "checkBox3").Checked = false;
+            Ui.Get<CheckBox>(form, "setForumPassSame").Checked = false;
             Ui.Get<TextBox>(form, "setForumPass").Text = "forum pass 7";
             Assert.Equal(1, Ui.Dismissing(() => Ui.Get<CheckBox>(form, "setSaveSets").Checked = true));
             form.Close();
@@ -80,8 +80,8 @@ namespace TalriDex.Tests
             {
                 Assert.Equal("releaser", Ui.Get<TextBox>(again, "setTrackerUser").Text);
                 Assert.Equal("secret123", Ui.Get<TextBox>(again, "setTrackerPass").Text);
-                Assert.True(Ui.Get<CheckBox>(again, "checkBox2").Checked);
-                Assert.False(Ui.Get<CheckBox>(again, "checkBox3").Checked);
+                Assert.True(Ui.Get<CheckBox>(again, "setForumUserSame").Checked);
+                Assert.False(Ui.Get<CheckBox>(again, "setForumPassSame").Checked);
                 Assert.Equal("releaser", Ui.Get<TextBox>(again, "setForumUser").Text);
                 Assert.Equal("forum pass 7", Ui.Get<TextBox>(again, "setForumPass").Text);
             }
@@ -95,7 +95,7 @@ namespace TalriDex.Tests
             {
                 Assert.Equal("releaser", Ui.Get<TextBox>(form, "setForumUser").Text);
                 Assert.Equal("secret123", Ui.Get<TextBox>(form, "setForumPass").Text);
-                Ui.Get<CheckBox>(form, "checkBox2").Checked = false;
+                Ui.Get<CheckBox>(form, "setForumUserSame").Checked = false;
                 Assert.Equal("", Ui.Get<TextBox>(form, "setForumUser").Text);
                 Assert.True(Ui.Get<TextBox>(form, "setForumUser").Enabled);
             }
@@ -155,7 +155,7 @@ namespace TalriDex.Tests
             using (Form1 form = Ui.OpenLoggedIn())
             {
                 Ui.Get<CheckBox>(form, "forumPostEn").Checked = true;
-                Ui.Get<CheckBox>(form, "checkBox1").Checked = true;
+                Ui.Get<CheckBox>(form, "forumRAWMove").Checked = true;
                 Assert.False(Ui.Get<TextBox>(form, "forumMsg").Visible);
                 Assert.True(Ui.Get<ComboBox>(form, "forumMovePost").Visible);
                 Ui.Click(form, "forumRAWTopicsFetch");
@@ -232,7 +232,7 @@ namespace TalriDex.Tests
                 Ui.Click(form, "forumMainCategoryFetch");
                 Ui.Get<ComboBox>(form, "forumCategory").SelectedIndex = 1;
                 Ui.Get<ComboBox>(form, "forumSubCategory").SelectedIndex = 2;
-                Ui.Get<CheckBox>(form, "checkBox1").Checked = true;
+                Ui.Get<CheckBox>(form, "forumRAWMove").Checked = true;
                 Ui.Click(form, "forumRAWTopicsFetch");
                 ComboBox raws = Ui.Get<ComboBox>(form, "forumMovePost");
                 raws.SelectedIndex = 1;
@@ -262,7 +262,7 @@ namespace TalriDex.Tests
                     Ui.Get<TextBox>(form, "trackerReleaseName").Text = name;
                     Ui.Click(form, "releaseBtn");
                 }
-                ListBox pending = Ui.Get<ListBox>(form, "listBox2");
+                ListBox pending = Ui.Get<ListBox>(form, "pendingList");
                 Assert.Equal(3, pending.Items.Count);
 
                 pending.SelectedIndex = 0;
@@ -307,7 +307,7 @@ namespace TalriDex.Tests
                 Ui.Click(form, "trackerCategoryFetch");
                 Assert.Contains("[E] Not logged in, Logging in... Login Failed!", Ui.Log(form));
                 Assert.Equal("Use ... to fetch categories", Ui.Get<ComboBox>(form, "trackerCategory").Text);
-                ListBox log = Ui.Get<ListBox>(form, "listBox1");
+                ListBox log = Ui.Get<ListBox>(form, "logList");
                 log.SelectedIndex = 0;
                 log.ContextMenuStrip.Items["copyToClipboardToolStripMenuItem"].PerformClick();
                 Assert.Equal("Fetching categories failed!", Clipboard.GetText());

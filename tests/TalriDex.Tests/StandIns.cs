@@ -64,7 +64,7 @@ namespace TalriDex.Tests
 
         public static string Log(Form form)
         {
-            return string.Join("\n", Get<ListBox>(form, "listBox1").Items.Cast<object>());
+            return string.Join("\n", Get<ListBox>(form, "logList").Items.Cast<object>());
         }
 
         /// <summary>
