@@ -183,16 +183,16 @@ namespace TalriDex
                     
                     // Each string is decrypted with the stored code rendered as a decimal string,
                     // which is the same key form that sifrace gets on save.
-                    setTrackerUser.Text = sifrovani.Sifrace.desifrace(nacitaj.ReadString(), (codeNr).ToString());
-                    setTrackerPass.Text = sifrovani.Sifrace.desifrace(nacitaj.ReadString(), (codeNr).ToString());
+                    setTrackerUser.Text = sifrovani.Sifrace.desifrace(nacitaj.ReadString(), codeNr.ToString());
+                    setTrackerPass.Text = sifrovani.Sifrace.desifrace(nacitaj.ReadString(), codeNr.ToString());
 
                     // Restoring these checkboxes can fire their CheckedChanged handlers. The forum
                     // fields are read after them, so the saved forum values are what remains.
                     setForumUserSame.Checked = nacitaj.ReadBoolean();
                     setForumPassSame.Checked = nacitaj.ReadBoolean();
 
-                    setForumUser.Text = sifrovani.Sifrace.desifrace(nacitaj.ReadString(), (codeNr).ToString());
-                    setForumPass.Text = sifrovani.Sifrace.desifrace(nacitaj.ReadString(), (codeNr).ToString());
+                    setForumUser.Text = sifrovani.Sifrace.desifrace(nacitaj.ReadString(), codeNr.ToString());
+                    setForumPass.Text = sifrovani.Sifrace.desifrace(nacitaj.ReadString(), codeNr.ToString());
                 }
 
                 nacitaj.Close();
@@ -347,7 +347,7 @@ namespace TalriDex
                 newPending.trackerCreateTorrent = trackerOther.Checked;
                 
                 newPending.toshoPost = toshoPostEn.Checked;
-                newPending.tohsoCategory = toshoCategory.SelectedIndex;
+                newPending.toshoCategory = toshoCategory.SelectedIndex;
                 newPending.toshoComment = toshoComment.Text;
                 newPending.toshoWeb = toshoWeb.Text;
                 
@@ -373,7 +373,7 @@ namespace TalriDex
                 onePending.trackerCreateTorrent = trackerOther.Checked;
 
                 onePending.toshoPost = toshoPostEn.Checked;
-                onePending.tohsoCategory = toshoCategory.SelectedIndex;
+                onePending.toshoCategory = toshoCategory.SelectedIndex;
                 onePending.toshoComment = toshoComment.Text;
                 onePending.toshoWeb = toshoWeb.Text;
 
@@ -420,7 +420,7 @@ namespace TalriDex
                     trackerTorrent.Checked = true;
 
                 toshoPostEn.Checked = release.toshoPost;
-                toshoCategory.SelectedIndex = release.tohsoCategory;
+                toshoCategory.SelectedIndex = release.toshoCategory;
                 toshoComment.Text = release.toshoComment;
                 toshoWeb.Text = release.toshoWeb;
                     
@@ -490,7 +490,7 @@ namespace TalriDex
 
                     // The arguments are the announce URL, the source file, the output path (source
                     // path + ".torrent") and the release name, each quoted.
-                    MakeTor.StartInfo.Arguments = "\"" + "http://www.releases.example:6969/announce" + "\" \"" + trackerFileName.Text + "\" \"" + trackerFileName.Text + ".torrent" + "\" \"" + trackerReleaseName.Text + "\"";
+                    MakeTor.StartInfo.Arguments = "\"" + announceURL + "\" \"" + trackerFileName.Text + "\" \"" + trackerFileName.Text + ".torrent" + "\" \"" + trackerReleaseName.Text + "\"";
 
                     MakeTor.Start();
                     MakeTor.BeginOutputReadLine();
@@ -563,17 +563,17 @@ namespace TalriDex
                         // Tosho posting gets at most 3 attempts. An exception counts as a failed
                         // attempt and is logged, not rethrown.
                         int tryNr = 1;
-                        Boolean ptok = false;
+                        Boolean posted = false;
 
                         infoTextAdd("I", "    Publishing on Tokyo Tosho...");
-                        while (!ptok)
+                        while (!posted)
                         {
                             try
                             {
                                 if (tryNr != 1)
                                     infoTextAdd("I", "    Publishing on Tokyo Tosho... Try #" + tryNr.ToString());
 
-                                ptok = toshoAPI.PostTorrent(baseURLtosho, trackerURL.Text, toshoComment.Text,
+                                posted = toshoAPI.PostTorrent(baseURLtosho, trackerURL.Text, toshoComment.Text,
                                     toshoWeb.Text,
                                     ((TokyoToshoWrap.toshoCategory)toshoCategory.Items[toshoCategory.SelectedIndex]).index.ToString());
                             }
@@ -585,10 +585,10 @@ namespace TalriDex
                             if (tryNr == 3)
                                 break;
 
-                            if (!ptok)
+                            if (!posted)
                                 tryNr += 1;
                         }
-                        if (ptok)
+                        if (posted)
                             infoTextAdd("I", "    Publishing on Tokyo Tosho... Done");
                         else
                             infoTextAdd("W", "    Publishing on Tokyo Tosho... Failed!");
@@ -637,7 +637,7 @@ namespace TalriDex
                                 infoTextAdd("I", "      Posting new thread on forums... Sending message...");
                                 // NewTopic returns the thread URL, or null on failure. That null
                                 // later decides which IRC message is sent.
-                                forumURL = forumAPI.NewTopic(baseURLforum, ((forumCategory)(forumSubCategory.Items[forumSubCategory.SelectedIndex])).f, forumSubject.Text, forumMsg.Text, loginCookForum);
+                                forumURL = forumAPI.NewTopic(baseURLforum, ((forumCategory)forumSubCategory.Items[forumSubCategory.SelectedIndex]).f, forumSubject.Text, forumMsg.Text, loginCookForum);
                                 if (forumURL != null)
                                 {
                                     infoTextAdd("I", "      Posting new thread on forums... Sending message... Done!");
@@ -1075,7 +1075,7 @@ namespace TalriDex
                     trackerTorrent.Checked = true;
 
                 toshoPostEn.Checked = showTorrent.toshoPost;
-                toshoCategory.SelectedIndex = showTorrent.tohsoCategory;
+                toshoCategory.SelectedIndex = showTorrent.toshoCategory;
                 toshoComment.Text = showTorrent.toshoComment;
                 toshoWeb.Text = showTorrent.toshoWeb;
 
@@ -1153,14 +1153,14 @@ namespace TalriDex
                 tlac.Write(verziaSuboru);
                 tlac.Write(code);
 
-                tlac.Write(sifrovani.Sifrace.sifrace(setTrackerUser.Text, (code).ToString()));
-                tlac.Write(sifrovani.Sifrace.sifrace(setTrackerPass.Text, (code).ToString()));
+                tlac.Write(sifrovani.Sifrace.sifrace(setTrackerUser.Text, code.ToString()));
+                tlac.Write(sifrovani.Sifrace.sifrace(setTrackerPass.Text, code.ToString()));
 
                 tlac.Write(setForumUserSame.Checked);
                 tlac.Write(setForumPassSame.Checked);
 
-                tlac.Write(sifrovani.Sifrace.sifrace(setForumUser.Text, (code).ToString()));
-                tlac.Write(sifrovani.Sifrace.sifrace(setForumPass.Text, (code).ToString()));
+                tlac.Write(sifrovani.Sifrace.sifrace(setForumUser.Text, code.ToString()));
+                tlac.Write(sifrovani.Sifrace.sifrace(setForumPass.Text, code.ToString()));
 
                 // zavriet FileStream
                 tlac.Close();
@@ -1269,7 +1269,7 @@ namespace TalriDex
 
             public bool toshoPost;
             public string toshoComment;
-            public int tohsoCategory;
+            public int toshoCategory;
             public string toshoWeb;
 
             public bool forumPost;
