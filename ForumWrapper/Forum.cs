@@ -44,7 +44,7 @@ namespace ForumWrapper
             StreamReader sr;
             HttpWebResponse resp;
             string PostData = "";
-            string PostDataObtained = "";
+            string sid = "";
             string user_id = "";
             string confirm_key = "";
             string redirect = "";
@@ -74,7 +74,7 @@ namespace ForumWrapper
                 // capture runs to the last quote on that line.
                 if (Regex.IsMatch(src, "sid=(.*)\""))
                 {
-                    PostDataObtained = Regex.Split(src, "sid=(.*)\"")[1];
+                    sid = Regex.Split(src, "sid=(.*)\"")[1];
                 }
                 else
                 {
@@ -83,14 +83,12 @@ namespace ForumWrapper
             }
             catch
             {
-                {
-                    return null;
-                }
+                return null;
             }
 
             // The session id read from the topic page is passed in the query string. This POST
             // only asks for the confirmation form; nothing is moved yet.
-            webrequest = (HttpWebRequest)HttpWebRequest.Create(baseURL+ "/mcp.php?f=" + CatID.ToString() + "&t=" + topicID.ToString() + "&quickmod=1&sid=" + PostDataObtained);
+            webrequest = (HttpWebRequest)HttpWebRequest.Create(baseURL+ "/mcp.php?f=" + CatID.ToString() + "&t=" + topicID.ToString() + "&quickmod=1&sid=" + sid);
             webrequest.CookieContainer = new CookieContainer();
             webrequest.CookieContainer.Add(LoginCookie);
 
@@ -145,9 +143,7 @@ namespace ForumWrapper
             }
             catch
             {
-                {
-                    return null;
-                }
+                return null;
             }
 
             // The confirm_key and redirect values read from the form are placed in the query
@@ -166,8 +162,8 @@ namespace ForumWrapper
             PostData = PostData + "&f=" + CatID;
             PostData = PostData + "&action=move";
             PostData = PostData + "&user_id=" + user_id;
-            PostData = PostData + "&sess=" + PostDataObtained;
-            PostData = PostData + "&sid=" + PostDataObtained;
+            PostData = PostData + "&sess=" + sid;
+            PostData = PostData + "&sid=" + sid;
             // The final request is a POST, and ContentLength is set before GetRequestStream, as
             // HttpWebRequest requires.
             PostData = PostData + "&confirm=Yes";
