@@ -23,15 +23,15 @@ namespace TokyoToshoWrapper
                 string inputString;
                 // Each line must hold the whole radio input and its label, because lines are
                 // matched one at a time.
-                Regex usenetTorrentUrlRegex = new Regex("input type=\"radio\".*value=\"(\\d+)\".*alt=\"\" />(.*)</label>");
+                Regex categoryRegex = new Regex("input type=\"radio\".*value=\"(\\d+)\".*alt=\"\" />(.*)</label>");
 
                 while ((inputString = sr.ReadLine()) != null)
                 {
-                    if (usenetTorrentUrlRegex.IsMatch(inputString))
+                    if (categoryRegex.IsMatch(inputString))
                     {
                         // Split on a matching line returns the text before the match, then the two
                         // captured groups, so [1] is the numeric value and [2] is the label text.
-                        returnlist.Add(new toshoCategory(Convert.ToInt32(usenetTorrentUrlRegex.Split(inputString)[1]), usenetTorrentUrlRegex.Split(inputString)[2]));
+                        returnlist.Add(new toshoCategory(Convert.ToInt32(categoryRegex.Split(inputString)[1]), categoryRegex.Split(inputString)[2]));
                     }
                 }
                 sr.Close();
@@ -75,11 +75,11 @@ namespace TokyoToshoWrapper
 
             WebReq.ContentLength = POSTbuffer.Length;
 
-            Stream PostData1 = WebReq.GetRequestStream();
+            Stream requestStream = WebReq.GetRequestStream();
 
-            PostData1.Write(POSTbuffer, 0, POSTbuffer.Length);
+            requestStream.Write(POSTbuffer, 0, POSTbuffer.Length);
 
-            PostData1.Close();
+            requestStream.Close();
 
             HttpWebResponse WResp = (HttpWebResponse)WebReq.GetResponse();
 
