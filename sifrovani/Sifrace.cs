@@ -66,28 +66,28 @@ namespace sifrovani
                 y = 0;
             }
 
-            string a1 = "";
+            string vystup = "";
             for (int i = 0; i < vstup.Length; i++)
             {
                 if(Convert.ToInt32(vstup[i].ToString()) == 9 && Convert.ToInt32(vstup[i+1].ToString()) == 9)
                 {
-                    a1 += " ";
+                    vystup += " ";
                     i++;
                     i++;
                     continue;
                 }
                 else if (vstup[i].ToString() == "9")
                 {
-                    a1 += radky_sifra2[Convert.ToInt32(vstup[i + 1].ToString()), Convert.ToInt32(vstup[i + 2].ToString())];
+                    vystup += radky_sifra2[Convert.ToInt32(vstup[i + 1].ToString()), Convert.ToInt32(vstup[i + 2].ToString())];
                     i++;
                 }
                 else
-                    a1 += radky_sifra[Convert.ToInt32(vstup[i].ToString()), Convert.ToInt32(vstup[i + 1].ToString())];
+                    vystup += radky_sifra[Convert.ToInt32(vstup[i].ToString()), Convert.ToInt32(vstup[i + 1].ToString())];
                    
                 i++;
             }
 
-            return a1;
+            return vystup;
         }
 
         public static string sifrace(string vstup, string klic)
@@ -120,15 +120,15 @@ namespace sifrovani
                 y = 0;
             }
 
-            string a1 = "";
+            string vystup = "";
             Random rnd = new Random();
 
             for(int i = 0; i < vstup.Length; i++)
             {
                 if (vstup[i] == ' ')
                 {
-                    a1 += "99";
-                    a1 += rnd.Next(2, 9).ToString();
+                    vystup += "99";
+                    vystup += rnd.Next(2, 9).ToString();
                 }
                 else
                 {
@@ -140,13 +140,13 @@ namespace sifrovani
                             // A character that stands in two cells is encoded once, by the first.
                             if (radky_sifra[j, k].Contains(vstup[i].ToString()))
                             {
-                                a1 = a1 + j.ToString() + k.ToString();
+                                vystup = vystup + j.ToString() + k.ToString();
                                 j = 9;
                                 break;
                             }
                             else if (radky_sifra2[j, k].Contains(vstup[i].ToString()))
                             {
-                                a1 = a1 + "9" + j.ToString() + k.ToString();
+                                vystup = vystup + "9" + j.ToString() + k.ToString();
                                 j = 9;
                                 break;
                             }
@@ -155,7 +155,7 @@ namespace sifrovani
                 }
             }
 
-            return a1;
+            return vystup;
         }
 
         public static string generovani_kodu()
