@@ -12,7 +12,7 @@ using Xunit;
 namespace TalriDex.Tests
 {
     /// <summary>
-    /// The rules and error paths the jobs rest on, by part.
+    /// The libraries' rules and error paths, one library after another.
     /// </summary>
     [Collection("stand-ins")]
     public class RuleTests

@@ -9,14 +9,14 @@ using Xunit;
 namespace TalriDex.Tests
 {
     /// <summary>
-    /// One test a job, through Form1 against the stand-ins and ngircd.
+    /// What a user does in Form1, a feature a test, against the stand-ins and ngircd.
     /// </summary>
     [Collection("stand-ins")]
-    public class JobTests
+    public class FormTests
     {
         private readonly StandIns standIns;
 
-        public JobTests(StandIns standIns)
+        public FormTests(StandIns standIns)
         {
             this.standIns = standIns;
         }
